@@ -13,6 +13,9 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
 
+[assembly: WebResource("Ixvonex.EPi.SpecializedProperties.Resources.Picker.js", "text/javascript")]
+[assembly: WebResource("Ixvonex.EPi.SpecializedProperties.Resources.Picker.css", "text/css")]
+
 namespace Ixvonex.EPi.SpecializedProperties
 {
     public class ColorPickerPropertyControl : PropertyStringControl
