@@ -5,10 +5,10 @@
 <script runat="server">
     protected void Page_Init(Object sender, EventArgs e)
     {
-        Object plugIn = Attribute.GetCustomAttribute(typeof(ColorPickerProperty), typeof(PageDefinitionTypePlugInAttribute));
+        String label = ((PageDefinitionTypePlugInAttribute)Attribute.GetCustomAttribute(typeof(ColorPickerProperty), typeof(PageDefinitionTypePlugInAttribute))).DisplayName;
         for (Int32 i = 0; i < 2; i++)
         {
-            EditForm.Controls.Add(new Label { Text = ((PageDefinitionTypePlugInAttribute)plugIn).DisplayName });
+            EditForm.Controls.Add(new Label { Text = label });
             EditForm.Controls.Add((Control)new ColorPickerProperty().CreatePropertyControl());
         }
     }

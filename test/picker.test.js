@@ -16,7 +16,11 @@ test.before(async () =>
     }
 });
 
-test.after(() => browser.close().then(() => process.kill(-server.pid)));
+test.after(() =>
+{
+    process.kill(-server.pid);
+    return browser?.close();
+});
 
 test("Color Picker edits in a picker box", async () =>
 {
